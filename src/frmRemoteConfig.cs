@@ -363,7 +363,7 @@ namespace LANNOTRA
                     string[] f;
                     // For "C:\cfg\a.txt", configFile becomes "a.txt" and strDirPath becomes
                     // "C:\cfg\".
-                    f = SaveFilePath.Split('\\');
+                    f = SaveFilePath.Split('\\', '/');
 
                     configFile = f[f.Length - 1];
                     strDirPath = string.Empty;
