@@ -10,10 +10,11 @@ namespace LANNOTRA
         {
             try
             {
-                frmRemoteConfig frm = new frmRemoteConfig();
-                // ShowDialog blocks until the form closes.
-                frm.ShowDialog();
-                frm.Dispose();
+                using (frmRemoteConfig frm = new frmRemoteConfig())
+                {
+                    // ShowDialog blocks until the form closes.
+                    frm.ShowDialog();
+                }
             }
             catch (Exception e)
             {

@@ -58,7 +58,7 @@ namespace LANNOTRA
             io = new CIO();
             p = new CmdDebug(string.Empty);
             // Both handlers are on static EventCenter events, so they are attached once per form
-            // instance.
+            // instance and removed in Dispose.
             EventCenter.doConfigEvent += new EventCenter.ConfigEventHandler(OnConfigEvent);
             EventCenter.ExceptionEvent += new EventCenter.ExceptionHandler(OnExceptionMessage);
             InitializeComponent();
@@ -97,8 +97,8 @@ namespace LANNOTRA
                 i++;
             }
             // The match is on the exact text "COM" plus the saved number. If it is not in the
-            // list, the first port is used.
-            if (defPort == -1)
+            // list, the first port is used, if there is one.
+            if (defPort == -1 && totalPortList.Count > 0)
             {
                 cboComport.SelectedIndex = 0;
             }
@@ -437,8 +437,8 @@ namespace LANNOTRA
             }
             catch (Exception error)
             {
-                // Any failure in this flow ends with a console line only. No dialog is shown.
-                Console.WriteLine(error.Message);
+                // Any failure in this flow is raised through EventCenter, which shows it once activated.
+                EventCenter.Raise(error.Message, "Load File Error");
             }
         }
 
@@ -491,7 +491,7 @@ namespace LANNOTRA
             ShowComment(false);
             if (io == null)
             {
-                MessageBox.Show("Invalid Configuration file for " + io.module.ID, "Load File Error");
+                MessageBox.Show("Invalid Configuration file " + configFile, "Load File Error");
                 return;
             }
             try
@@ -626,6 +626,8 @@ namespace LANNOTRA
             {
                 components.Dispose();
             }
+            EventCenter.doConfigEvent -= new EventCenter.ConfigEventHandler(OnConfigEvent);
+            EventCenter.ExceptionEvent -= new EventCenter.ExceptionHandler(OnExceptionMessage);
             base.Dispose(disposing);
         }
 
@@ -888,7 +890,7 @@ namespace LANNOTRA
             // opDlg
             // 
             this.opDlg.FileName = "Cmd_Config";
-            this.opDlg.Filter = "*.txt | *.csv";
+            this.opDlg.Filter = "*.txt;*.csv|*.txt;*.csv";
             // 
             // btnSaveAs
             // 

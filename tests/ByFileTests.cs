@@ -84,13 +84,12 @@ namespace LANNOTRA.Tests
         }
 
         [Fact]
-        public void FileWithoutIDLoadsNothing()
+        public void FileWithoutIDLoadsNothingAndSaysWhy()
         {
             bool shown = true;
             Session s = ByFile("--model 7017R", "; no model\n%0002080A00\n", f => shown = Session.Find<TextBox>(f, "txtComment").Visible);
             Assert.False(shown);
-            Assert.Empty(s.Dialogs);
-            Assert.Empty(s.Events);
+            Assert.Equal(new[] { "tank3.txt has no ID= line | Load File Error" }, s.Events);
         }
 
         [Fact]

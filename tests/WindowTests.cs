@@ -2,13 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using LANNOTRA;
 using Xunit;
 
 namespace LANNOTRA.Tests
 {
-    /// <summary>The window as the host starts it: ports, model lists, About tab, load failure.</summary>
+    /// <summary>The window as the host starts it: ports, model lists, About tab, no port, closing.</summary>
     public class WindowTests : IDisposable
     {
         public void Dispose()
@@ -71,13 +72,34 @@ namespace LANNOTRA.Tests
         }
 
         [Fact]
-        public void WithNoPortTheWindowFailsToLoadAndSaysSo()
+        public void WithNoPortTheWindowStillLoadsWithNoPortSelected()
         {
-            CIO io = new CIO();
-            io.module.ID = "7017R";
-            Session s = Session.Run(f => { }, null, io);
-            Assert.Single(s.Events);
-            Assert.StartsWith("7017RLoad Form Failed | ", s.Events[0]);
+            int ports = -1;
+            string selected = null;
+            Session s = Session.Run(f =>
+            {
+                ports = Session.Find<ComboBox>(f, "cboComport").Items.Count;
+                selected = Session.Find<ComboBox>(f, "cboComport").Text;
+            });
+            Assert.Empty(s.Events);
+            Assert.Equal(0, ports);
+            Assert.Equal("", selected);
+        }
+
+        [Fact]
+        public void AClosedWindowNoLongerListensToEventCenter()
+        {
+            Environment.SetEnvironmentVariable("COM1", "/dev/null");
+            int before = Listeners();
+            Session.Run(f => f.Close());
+            Assert.Equal(before, Listeners());
+        }
+
+        private static int Listeners()
+        {
+            Delegate handlers = (Delegate)typeof(EventCenter).GetField("ExceptionEvent",
+                BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return handlers == null ? 0 : handlers.GetInvocationList().Length;
         }
 
         [Fact]
