@@ -21,7 +21,7 @@ namespace LANNOTRA.Tests
         public readonly List<string> Dialogs = new List<string>();
         public readonly List<string> Events = new List<string>();
 
-        public static Session Run(Action<Form> act, Func<Form, bool> onDialog = null, CIO io = null)
+        public static Session Run(Action<Form> act, Func<Form, bool> onDialog = null)
         {
             // Each run has a thread of its own, so that no window state carries over to the next.
             Session s = new Session();
@@ -30,7 +30,7 @@ namespace LANNOTRA.Tests
             {
                 try
                 {
-                    s.Drive(act, onDialog, io);
+                    s.Drive(act, onDialog);
                 }
                 catch (Exception e)
                 {
@@ -51,7 +51,7 @@ namespace LANNOTRA.Tests
             return s;
         }
 
-        private void Drive(Action<Form> act, Func<Form, bool> onDialog, CIO io)
+        private void Drive(Action<Form> act, Func<Form, bool> onDialog)
         {
             List<Form> seen = new List<Form>();
             bool started = false;
@@ -87,7 +87,7 @@ namespace LANNOTRA.Tests
             timer.Start();
             try
             {
-                Utility.LoadIO(FileUtil.GetAppPath() + "\\RemoteConfig.dll", io ?? new CIO(), false);
+                Utility.LoadIO(FileUtil.GetAppPath() + "\\RemoteConfig.dll", new CIO(), false);
             }
             finally
             {
