@@ -33,7 +33,7 @@ namespace LANNOTRA
         public string protoVer = string.Empty;
         private string savePath = string.Empty;
         private static string configFile = string.Empty;
-        private CmdDebug p;
+        private CmdDebug cmdDebug;
         private CIO io;
 
         private short port = 1;
@@ -56,7 +56,7 @@ namespace LANNOTRA
 
             recStr = string.Empty;
             io = new CIO();
-            p = new CmdDebug(string.Empty);
+            cmdDebug = new CmdDebug(string.Empty);
             // Both handlers are on static EventCenter events, so they are attached once per form
             // instance and removed in Dispose.
             EventCenter.doConfigEvent += new EventCenter.ConfigEventHandler(OnConfigEvent);
@@ -359,17 +359,17 @@ namespace LANNOTRA
                 string strDirPath = Document.remoteConfigPath;
                 if (opDlg.ShowDialog() == DialogResult.OK)
                 {
-                    string SaveFilePath = opDlg.FileName;
-                    string[] f;
+                    string filePath = opDlg.FileName;
+                    string[] pathParts;
                     // For "C:\cfg\a.txt", configFile becomes "a.txt" and strDirPath becomes
                     // "C:\cfg\".
-                    f = SaveFilePath.Split('\\', '/');
+                    pathParts = filePath.Split('\\', '/');
 
-                    configFile = f[f.Length - 1];
+                    configFile = pathParts[pathParts.Length - 1];
                     strDirPath = string.Empty;
-                    for (int i = 0; i < f.Length - 1; i++)
+                    for (int i = 0; i < pathParts.Length - 1; i++)
                     {
-                        strDirPath = (strDirPath + f[i] + "\\");
+                        strDirPath = (strDirPath + pathParts[i] + "\\");
                     }
                     Document.remoteConfigPath = strDirPath + "\\";
                     // CreateSubKey opens the key if it exists, so the "Remote" value under HKCU is
@@ -404,13 +404,13 @@ namespace LANNOTRA
                         io.module.moduleType = -1;
                     }
                     int getState = 0;
-                    string getRemoteID2 = string.Empty;
-                    bool isjumpperClose = Utility.SearchINITIO(io, ref getRemoteID2, ref getState);
+                    string getSearchedID = string.Empty;
+                    bool isjumpperClose = Utility.SearchINITIO(io, ref getSearchedID, ref getState);
                     io.isOffline = true;
                     string Msg = string.Empty;
-                    if (getState == 0 && getRemoteID2 != getRemoteID)
+                    if (getState == 0 && getSearchedID != getRemoteID)
                     {
-                        Msg = "Searched Module found " + getRemoteID2 + " is not the same as Configure ID " + getRemoteID + "\n";
+                        Msg = "Searched Module found " + getSearchedID + " is not the same as Configure ID " + getRemoteID + "\n";
                         Msg = Msg + "\n";
                         Msg = Msg + "Please select the correct module ID\n";
                         Msg = Msg + "And try again.";
