@@ -120,13 +120,11 @@ namespace LANNOTRA
             {
                 cboParity.Items.Add(Var.parityS[j] + "-" + Var.parityString[j]);
             }
-            string optionStr = string.Empty;
             // Entries read as "decimal[hex]", e.g. 10 gives "10[0A]". SelectedIndex 1 below picks
             // "1[01]", which matches io.netAddress = 1.
             for (int j = 0; j < 256; j++)
             {
-                optionStr = string.Format("{0}[{1:X2}]", j, j);
-                cboAddress.Items.Add(optionStr);
+                cboAddress.Items.Add(string.Format("{0}[{1:X2}]", j, j));
             }
 
             cboAddress.SelectedIndex = 1;
@@ -458,9 +456,7 @@ namespace LANNOTRA
                 // Reset each time the panel is shown, so comments from an earlier file do not
                 // carry over.
                 OffLineIO.INIComment = new List<string>();
-                List<string> tempComment = new List<string>();
-
-                tempComment = OffLineIO.LoadRemoteComment(Document.remoteConfigPath, configFile);
+                List<string> tempComment = OffLineIO.LoadRemoteComment(Document.remoteConfigPath, configFile);
                 if (tempComment.Count > 0)
                 {
                     foreach (string l in tempComment)
