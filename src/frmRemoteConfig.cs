@@ -116,7 +116,7 @@ namespace LANNOTRA
             cboChecksum.Items.Add(Var.checksumStr[0]);
             cboChecksum.Items.Add(Var.checksumStr[1]);
 
-            for (int j = 0; j < 4; j++)
+            for (int j = 0; j < Var.parityS.Length; j++)
             {
                 cboParity.Items.Add(Var.parityS[j] + "-" + Var.parityString[j]);
             }
