@@ -88,10 +88,7 @@ namespace LANNOTRA
             return INIComment;
         }
 
-        /// <summary>
-        /// The file's non-blank lines, trimmed. The window hands the folder and the name; where the
-        /// name is a whole path already (a dialog under Mono), the folder is left out.
-        /// </summary>
+        /// <summary>The file's non-blank lines, trimmed; the window hands its folder and its name.</summary>
         private static IEnumerable<string> ReadLines(string path, string file)
         {
             foreach (string raw in File.ReadAllLines(Path.Combine(path, file)))
